@@ -1,0 +1,8 @@
+// Stand-in for Aspose.Email's PST format versions.
+namespace Aspose.Email.Outlook.Pst
+{
+    public enum FileFormatVersion
+    {
+        Unicode
+    }
+}
