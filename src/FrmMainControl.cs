@@ -327,7 +327,7 @@ namespace Mbox2Pst
                     }
 
                     string MBXFileName = string.Empty;
-                    pos = m_ArrMboxFolders[i].ToString().LastIndexOf('\\');
+                    pos = m_ArrMboxFolders[i].ToString().LastIndexOf(Path.DirectorySeparatorChar);
                     if (pos != -1)
                     {
                         MBXFileName = m_ArrMboxFolders[i].ToString().Substring(pos + 1);
@@ -454,7 +454,7 @@ namespace Mbox2Pst
                 // ResultPath and CompleteMessage must be built before ResetStatus, which empties
                 // txtOutputLocation. Example: C:\out\x.pst gives C:\out\.
                 string ResultPath = string.Empty;
-                pos = txtOutputLocation.Text.LastIndexOf('\\');
+                pos = txtOutputLocation.Text.LastIndexOf(Path.DirectorySeparatorChar);
                 if (pos != -1)
                 {
                     ResultPath = txtOutputLocation.Text.Substring(0);
@@ -513,14 +513,14 @@ namespace Mbox2Pst
                     TotSize = 0;
 
                     m_MboxFolderName = string.Empty;
-                    pos = m_ArrMboxFolders[i].ToString().LastIndexOf('\\');
+                    pos = m_ArrMboxFolders[i].ToString().LastIndexOf(Path.DirectorySeparatorChar);
                     if (pos != -1)
                     {
                         m_MboxFolderName = m_ArrMboxFolders[i].ToString().Substring(pos + 1);
                         GlobalFolderName = m_MboxFolderName;
                     }
 
-                    string FolderName = txtOutputLocation.Text + @"\" + m_MboxFolderName;
+                    string FolderName = txtOutputLocation.Text + Path.DirectorySeparatorChar + m_MboxFolderName;
 
                     System.IO.DirectoryInfo di = System.IO.Directory.CreateDirectory(FolderName);
 
@@ -581,14 +581,14 @@ namespace Mbox2Pst
                                 int k = TotSize + 1;
                                 TotSize = k;
 
-                                OutputName = FolderName + @"\" + k.ToString() + "_" + CC.ToString() + ".eml";
+                                OutputName = FolderName + Path.DirectorySeparatorChar + k.ToString() + "_" + CC.ToString() + ".eml";
                             }
                             else
                             {
                                 int k = TotSize + 1;
                                 TotSize = k;
 
-                                OutputName = FolderName + @"\" + k.ToString() + "_" + CC.ToString() + ".msg";
+                                OutputName = FolderName + Path.DirectorySeparatorChar + k.ToString() + "_" + CC.ToString() + ".msg";
                             }
 
                             // Probes whether the subject-based name can be created. The probe file
@@ -619,14 +619,14 @@ namespace Mbox2Pst
                                     int k = TotSize + 1;
                                     TotSize = k;
 
-                                    OutputName = FolderName + @"\" + k.ToString() + ".eml";
+                                    OutputName = FolderName + Path.DirectorySeparatorChar + k.ToString() + ".eml";
                                 }
                                 else
                                 {
                                     int k = TotSize + 1;
                                     TotSize = k;
 
-                                    OutputName = FolderName + @"\" + k.ToString() + ".msg";
+                                    OutputName = FolderName + Path.DirectorySeparatorChar + k.ToString() + ".msg";
                                 }
 
                             }
@@ -669,7 +669,7 @@ namespace Mbox2Pst
                 }
                 CompleteMessage = CompleteMessage + "\r\n" + "Your resultant file is located at \r\n" + (this.txtOutputLocation.Text.Trim());
                 string ResultPath = string.Empty;
-                pos = txtOutputLocation.Text.LastIndexOf('\\');
+                pos = txtOutputLocation.Text.LastIndexOf(Path.DirectorySeparatorChar);
                 if (pos != -1)
                 {
                     ResultPath = txtOutputLocation.Text.Substring(0);
@@ -722,13 +722,14 @@ namespace Mbox2Pst
                     TotSize = 0;
 
                     m_MboxFolderName = string.Empty;
-                    pos = m_ArrMboxFolders[i].ToString().LastIndexOf('\\');
+                    pos = m_ArrMboxFolders[i].ToString().LastIndexOf(Path.DirectorySeparatorChar);
                     if (pos != -1)
                     {
                         m_MboxFolderName = m_ArrMboxFolders[i].ToString().Substring(pos + 1);
+                        GlobalFolderName = m_MboxFolderName;
                     }
 
-                    string FolderName = txtOutputLocation.Text + @"\" + m_MboxFolderName;
+                    string FolderName = txtOutputLocation.Text + Path.DirectorySeparatorChar + m_MboxFolderName;
 
                     System.IO.DirectoryInfo di = System.IO.Directory.CreateDirectory(FolderName);
 
@@ -755,7 +756,7 @@ namespace Mbox2Pst
 
                             int k = TotSize + 1;
                             TotSize = k;
-                            String outputFile = FolderName + @"\" + k.ToString() + ".msg";
+                            String outputFile = FolderName + Path.DirectorySeparatorChar + k.ToString() + ".msg";
                             message.Save(outputFile, Aspose.Email.Mail.SaveOptions.DefaultMsgUnicode);
                             message = reader.ReadNextMessage();
 
@@ -1150,8 +1151,8 @@ namespace Mbox2Pst
 
         /// <summary>
         /// Wired to btnIExport. Replaces the export list with the picked files. txtInputLocation
-        /// gets the folder of the first one with its trailing backslash, e.g. C:\mail\a.mbox gives
-        /// C:\mail\.
+        /// gets the folder of the first one with its trailing directory separator, e.g.
+        /// C:\mail\a.mbox gives C:\mail\.
         /// </summary>
         private void btnISelectfile_Click(object sender, EventArgs e)
         {
@@ -1162,7 +1163,7 @@ namespace Mbox2Pst
                     CollectMboxFiles("NotFolderPath", saveOFDErrorFile.FileNames);
 
                     string PathOnly = string.Empty;
-                    int pos = m_ArrMboxFolders[0].ToString().LastIndexOf('\\');
+                    int pos = m_ArrMboxFolders[0].ToString().LastIndexOf(Path.DirectorySeparatorChar);
                     if (pos != -1)
                     {
                         PathOnly = m_ArrMboxFolders[0].ToString().Substring(0, pos + 1);
@@ -1213,7 +1214,7 @@ namespace Mbox2Pst
                     }
 
                     dgvFilesInfo.DataSource = null;
-                    dgvFilesInfo.DataSource = m_ArrFileNamesCollection;
+                    dgvFilesInfo.DataSource = MyArrList;
 
                     pbTotalFileSize.Maximum = m_ArrMboxFolders.Count;
                 }
@@ -1253,7 +1254,7 @@ namespace Mbox2Pst
                     // names apart.
                     string LocalDateTime = DateTime.Now.ToString("yyyy_MM_dd_hh_mm_ss_tt");
                     string OutputLocationPath = fbdOutputLocation.SelectedPath;
-                    OutputLocationPath = OutputLocationPath + "\\" + LocalDateTime;
+                    OutputLocationPath = OutputLocationPath + Path.DirectorySeparatorChar + LocalDateTime;
 
                     DirectoryInfo di = System.IO.Directory.CreateDirectory(OutputLocationPath);
                     txtOutputLocation.Text = OutputLocationPath;
@@ -1286,11 +1287,12 @@ namespace Mbox2Pst
         }
 
         /// <summary>
-        /// Returns the text after the last backslash, or the whole string when there is none.
+        /// Returns the text after the last directory separator (a backslash on Windows), or the
+        /// whole string when there is none.
         /// </summary>
         private static string GetFileInfo(string filename)
         {
-            int pos = filename.LastIndexOf(@"\");
+            int pos = filename.LastIndexOf(Path.DirectorySeparatorChar);
             if (pos != -1)
             {
                 string FILENAME = filename.Substring(pos + 1, filename.Length - pos - 1);
@@ -1299,11 +1301,12 @@ namespace Mbox2Pst
             return filename;
         }
         /// <summary>
-        /// Returns the text before the last backslash, without it: C:\out\x.pst gives C:\out.
+        /// Returns the text before the last directory separator, without it: C:\out\x.pst gives
+        /// C:\out.
         /// </summary>
         private static string FolderNameOnly(string filename)
         {
-            int pos = filename.LastIndexOf(@"\");
+            int pos = filename.LastIndexOf(Path.DirectorySeparatorChar);
             return pos != -1 ? filename.Substring(0, pos) : filename;
         }
 
