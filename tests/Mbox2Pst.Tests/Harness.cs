@@ -241,6 +241,10 @@ namespace Mbox2Pst.Tests
             Form.Close();
             closer.Dispose();
             Form.Dispose();
+            // Finalizers free drawing objects through libgdiplus, which is not safe to call from
+            // two threads at once: they run here, while no window is drawn.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             Environment.SetEnvironmentVariable("PATH", path);
             Environment.CurrentDirectory = currentDirectory;
             Directory.Delete(Dir, true);
