@@ -46,7 +46,8 @@ namespace Mbox2Pst.Tests
             Environment.SetEnvironmentVariable("PATH", Path.Combine(Dir, "bin") + ":" + path);
 
             Form = new frmMainControl();
-            // The file dialogs open in Dir, as this Mono's would fail in a folder that is gone.
+            // The file dialogs open in Dir: this Mono's fail on a typed path while they show a
+            // folder that does not exist, such as a missing ~/Desktop.
             Control<FileDialog>("saveOFDErrorFile").InitialDirectory = Dir;
             Control<FileDialog>("saveFDOutputFile").InitialDirectory = Dir;
             closer = new System.Threading.Timer(_ => AnswerDialogs(), null, 100, 100);
@@ -100,11 +101,6 @@ namespace Mbox2Pst.Tests
             return FieldOf(Form, field);
         }
 
-        public void Set(string field, object value)
-        {
-            typeof(frmMainControl).GetField(field, Members).SetValue(Form, value);
-        }
-
         public T Control<T>(string field)
         {
             return (T)Get(field);
@@ -121,11 +117,6 @@ namespace Mbox2Pst.Tests
             {
                 throw e.InnerException;
             }
-        }
-
-        public void Call(string method)
-        {
-            typeof(frmMainControl).GetMethod(method, Members).Invoke(Form, new object[0]);
         }
 
         /// <summary>Keeps the UI thread pumping until the export thread ends.</summary>
