@@ -111,6 +111,7 @@ namespace Mbox2Pst
             double CenterText = FixedWidth - (stringSize1.Width / 2.0f);
 
             stringSize1 = g.MeasureString(" ", this.Font);
+            g.Dispose();
             double spaceCharacterLength = stringSize1.Width;
 
             string strCentered = " ";
@@ -298,9 +299,10 @@ namespace Mbox2Pst
         /// </summary>
         private void ExportToPST()
         {
+            PersonalStorage myPSTObj = null;
+            FileStream inputStream = null;
             try
             {
-                PersonalStorage myPSTObj;
                 myPSTObj = PersonalStorage.Create((txtOutputLocation.Text.Trim()), Aspose.Email.Outlook.Pst.FileFormatVersion.Unicode);
 
                 ArrayList CreatedSubFolders = new ArrayList();
@@ -335,7 +337,7 @@ namespace Mbox2Pst
                     }
 
                     arrMails.Clear();
-                    FileStream inputStream = new FileStream(m_ArrMboxFolders[i].ToString(), FileMode.Open, FileAccess.Read);
+                    inputStream = new FileStream(m_ArrMboxFolders[i].ToString(), FileMode.Open, FileAccess.Read);
                     if (inputStream != null)
                     {
                         MboxrdStorageReader reader = new MboxrdStorageReader((Stream)inputStream, false);
@@ -360,6 +362,7 @@ namespace Mbox2Pst
                             catch
                             {
                                 // A mailbox whose folder cannot be created is skipped entirely.
+                                reader.Dispose();
                                 i++;
                                 continue;
                             }
@@ -398,7 +401,11 @@ namespace Mbox2Pst
 
                                 message = reader.ReadNextMessage();
                             }
-                            catch { }
+                            catch
+                            {
+                                // A message that cannot be added is skipped.
+                                message = reader.ReadNextMessage();
+                            }
                         }
 
                         reader.Dispose();
@@ -484,8 +491,13 @@ namespace Mbox2Pst
             }
             catch (Exception es)
             {
-                // Any exception ends the whole run and shows only its message. ResetStatus is not
-                // called on this path.
+                // Any exception ends the whole run: the input and the PST are closed, the form is
+                // reset and the message shown.
+                if (inputStream != null)
+                    inputStream.Close();
+                if (myPSTObj != null)
+                    myPSTObj.Dispose();
+                ResetStatus();
                 DialogResult r = MessageBox.Show(es.Message);
             }
         }
@@ -497,6 +509,7 @@ namespace Mbox2Pst
         /// </summary>
         private void ExportToEML()
         {
+            FileStream inputStream = null;
             try
             {
 
@@ -524,7 +537,7 @@ namespace Mbox2Pst
 
                     System.IO.DirectoryInfo di = System.IO.Directory.CreateDirectory(FolderName);
 
-                    FileStream inputStream = new FileStream(m_ArrMboxFolders[i].ToString(), FileMode.Open, FileAccess.Read);
+                    inputStream = new FileStream(m_ArrMboxFolders[i].ToString(), FileMode.Open, FileAccess.Read);
                     if (inputStream != null)
                     {
                         MboxrdStorageReader reader = new MboxrdStorageReader((Stream)inputStream, false);
@@ -555,7 +568,7 @@ namespace Mbox2Pst
                                 if (message.Subject.ToString().Length > 0)
                                 {
                                     CC = message.Subject.ToString();
-                                    CC.Trim();
+                                    CC = CC.Trim();
                                     // Characters Windows rejects in file names, plus tab and
                                     // newline, become underscores. Example: subject "Re: a/b" as
                                     // the third message gives 3_Re_ a_b.eml.
@@ -634,7 +647,7 @@ namespace Mbox2Pst
                             // goes on.
                             try
                             {
-                                message.Save(OutputName, Aspose.Email.Mail.SaveOptions.DefaultEml);
+                                message.Save(OutputName, rbtnMsg.Checked ? Aspose.Email.Mail.SaveOptions.DefaultMsgUnicode : Aspose.Email.Mail.SaveOptions.DefaultEml);
                             }
                             catch
                             {
@@ -642,8 +655,8 @@ namespace Mbox2Pst
                             }
 
                             // A read failure is retried once. A second failure leaves the loop
-                            // through the method's outer catch, which ends the whole run without a
-                            // message or ResetStatus.
+                            // through the method's outer catch, which ends the whole run, closes
+                            // the input, resets the form and shows the error.
                             try
                             {
                                 message = reader.ReadNextMessage();
@@ -696,18 +709,24 @@ namespace Mbox2Pst
                 }
                 catch { }
             }
-            catch
+            catch (Exception es)
             {
+                if (inputStream != null)
+                    inputStream.Close();
+                ResetStatus();
+                TopMostMessageBox.Show(es.Message, m_BrandingText);
             }
 
         }
 
         /// <summary>
         /// Runs on MyThread. Writes each message as number.msg, numbered from 1 within a subfolder
-        /// per mailbox. Any save or read error ends the whole run silently through the outer catch.
+        /// per mailbox. Any save or read error ends the whole run through the outer catch, which
+        /// closes the input, resets the form and shows the error.
         /// </summary>
         private void ExportToMSG()
         {
+            FileStream inputStream = null;
             try
             {
                 int TotSize = 0, pos;
@@ -733,7 +752,7 @@ namespace Mbox2Pst
 
                     System.IO.DirectoryInfo di = System.IO.Directory.CreateDirectory(FolderName);
 
-                    FileStream inputStream = new FileStream(m_ArrMboxFolders[i].ToString(), FileMode.Open, FileAccess.Read);
+                    inputStream = new FileStream(m_ArrMboxFolders[i].ToString(), FileMode.Open, FileAccess.Read);
                     if (inputStream != null)
                     {
                         MboxrdStorageReader reader = new MboxrdStorageReader((Stream)inputStream, false);
@@ -788,8 +807,12 @@ namespace Mbox2Pst
                 }
 
             }
-            catch
+            catch (Exception es)
             {
+                if (inputStream != null)
+                    inputStream.Close();
+                ResetStatus();
+                TopMostMessageBox.Show(es.Message, m_BrandingText);
             }
         }
 
@@ -1120,8 +1143,8 @@ namespace Mbox2Pst
                                 ExportStatus = "Suspended";
                                 btnCancel.Visible = true;
                                 picLoader.Visible = true;
+                                MyThread.Start();
                             }
-                            MyThread.Start();
 
                         }
                         else if (this.ExportType == "EML")

@@ -13,6 +13,7 @@ namespace Mbox2Pst.Tests
         const string Evaluation = "This Evaluation version of MBOX to EML Converter exports only first 25 emails";
         const string CloseQuestion = "Are You Sure You Want To Close MBOX To EML/MSG/PST Converter ?";
         static readonly char S = Path.DirectorySeparatorChar;
+        static readonly byte[] CompoundFile = { 0xD0, 0xCF, 0x11, 0xE0, 0xA1, 0xB1, 0x1A, 0xE1 };
 
         [Fact]
         public void Start_LoadsInEvaluationModeWithTheFilesColumn()
@@ -99,6 +100,7 @@ namespace Mbox2Pst.Tests
                 Assert.Equal(25, Directory.GetFiles(Path.Combine(output, "a.mbox")).Length);
                 Assert.Equal(new[] { "1_Re_ a_b.msg", "2_.msg", "3_Message 3.msg" },
                     Directory.GetFiles(Path.Combine(output, "b.mbox")).Select(Path.GetFileName).OrderBy(f => f));
+                Assert.All(Directory.GetFiles(output, "*.msg", SearchOption.AllDirectories), f => Assert.Equal(CompoundFile, File.ReadAllBytes(f).Take(8)));
                 Assert.Contains("b.mbox", h.Control<Label>("lblMailCountTitle").Text);
                 Assert.StartsWith(Complete, h.Messages[0]);
                 Assert.StartsWith(Evaluation, h.Messages[1]);
@@ -119,8 +121,7 @@ namespace Mbox2Pst.Tests
 
                 string[] files = Directory.GetFiles(folder);
                 Assert.Equal(Enumerable.Range(1, 25).Select(n => n + ".msg").OrderBy(f => f), files.Select(Path.GetFileName).OrderBy(f => f));
-                byte[] compoundFile = { 0xD0, 0xCF, 0x11, 0xE0, 0xA1, 0xB1, 0x1A, 0xE1 };
-                Assert.All(files, f => Assert.Equal(compoundFile, File.ReadAllBytes(f).Take(8)));
+                Assert.All(files, f => Assert.Equal(CompoundFile, File.ReadAllBytes(f).Take(8)));
                 Assert.Contains("a.mbox", h.Control<Label>("lblMailCountTitle").Text);
                 Assert.StartsWith(Complete, h.Messages[0]);
                 Assert.StartsWith(Evaluation, h.Messages[1]);
@@ -145,6 +146,29 @@ namespace Mbox2Pst.Tests
                 Assert.StartsWith(Evaluation, h.Messages[1]);
                 Assert.Equal(2, h.Messages.Count);
                 Assert.Equal(new[] { "explorer.exe " + h.Dir + S }, h.Started(1));
+            }
+        }
+
+        [Theory]
+        [InlineData("rbtnMsg")]
+        [InlineData("rbPstback")]
+        [InlineData(null)]
+        public void Export_AMailboxThatCannotBeOpenedIsReportedAndTheFormReset(string format)
+        {
+            using (Harness h = new Harness())
+            {
+                string pst = Path.Combine(h.Dir, "out.pst");
+                h.Control<RadioButton>(format ?? "rbtnMsg").Checked = format != null;
+                string mailbox = h.Mailbox("in/a.mbox", 1);
+                h.Choose(new[] { mailbox }, format == null ? pst : h.Dir);
+                File.Delete(mailbox);
+                h.Export();
+
+                Assert.Contains(mailbox, h.Messages.Single());
+                Assert.False(h.Control<Button>("btnCancel").Visible);
+                Assert.NotEqual("Suspended", h.Get("ExportStatus"));
+                // The PST is closed, so its file is written.
+                Assert.Equal(format == null, File.Exists(pst));
             }
         }
 
@@ -198,6 +222,14 @@ namespace Mbox2Pst.Tests
                 h.Click("btnIExport");
                 h.Click("btnIURLBrowse");
                 Assert.Equal("Please choose export location", h.Messages[1]);
+                Assert.Null(h.Get("MyThread"));
+
+                // A folder chosen, then the PST format, which a folder cannot take: nothing starts.
+                h.Folder = h.Dir;
+                h.Click("btnIBackup");
+                h.Control<RadioButton>("rbtnPst").Checked = true;
+                h.Click("btnIURLBrowse");
+                Assert.Equal(2, h.Messages.Count);
                 Assert.Null(h.Get("MyThread"));
             }
         }
