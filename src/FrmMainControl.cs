@@ -155,7 +155,6 @@ namespace Mbox2Pst
         private void CollectMboxFiles(string MboxFilesPath, string[] files)
         {
             string filename;
-            int count;
             FilesInfo FI = null;
             // Only the export list starts fresh; the grid rows keep what earlier calls added.
             m_ArrMboxFolders.Clear();
@@ -171,7 +170,7 @@ namespace Mbox2Pst
                         {
                             FileName = filename
                         };
-                        count = m_RowCount++;
+                        m_RowCount++;
                         m_ArrFileNamesCollection.Add(FI);
                     }
                 }
@@ -190,7 +189,7 @@ namespace Mbox2Pst
                         {
                             FileName = filename
                         };
-                        count = m_RowCount++;
+                        m_RowCount++;
                         m_ArrFileNamesCollection.Add(FI);
 
                         m_ArrFileNamesList.Add(filename);
@@ -303,7 +302,7 @@ namespace Mbox2Pst
             FileStream inputStream = null;
             try
             {
-                myPSTObj = PersonalStorage.Create((txtOutputLocation.Text.Trim()), Aspose.Email.Outlook.Pst.FileFormatVersion.Unicode);
+                myPSTObj = PersonalStorage.Create(txtOutputLocation.Text.Trim(), Aspose.Email.Outlook.Pst.FileFormatVersion.Unicode);
 
                 ArrayList CreatedSubFolders = new ArrayList();
                 CreatedSubFolders.Add("DeletedItems");
@@ -340,16 +339,16 @@ namespace Mbox2Pst
                     inputStream = new FileStream(m_ArrMboxFolders[i].ToString(), FileMode.Open, FileAccess.Read);
                     if (inputStream != null)
                     {
-                        MboxrdStorageReader reader = new MboxrdStorageReader((Stream)inputStream, false);
+                        MboxrdStorageReader reader = new MboxrdStorageReader(inputStream, false);
                         MailMessage message = reader.ReadNextMessage();
                         // The folder name comes from the file name: lower-cased, every ".mbx" and
                         // ".msg" removed, then title-cased. Example: WORK.MBX becomes work.mbx,
                         // then work, then Work. A ".mbox" extension is kept.
-                        String m_CustomFolderName = GetFileInfo((string)m_ArrMboxFolders[i].ToString());
+                        String m_CustomFolderName = GetFileInfo(m_ArrMboxFolders[i].ToString());
                         m_CustomFolderName = m_CustomFolderName.ToLower();
                         m_CustomFolderName = m_CustomFolderName.Replace(".mbx", string.Empty).Replace(".msg", string.Empty);
 
-                        m_CustomFolderName = ToTitleCase((string)m_CustomFolderName);
+                        m_CustomFolderName = ToTitleCase(m_CustomFolderName);
                         // When a folder of this name already exists, MainFolder is not reassigned.
                         // It keeps the folder from an earlier mailbox, and these messages go
                         // there.
@@ -397,7 +396,7 @@ namespace Mbox2Pst
                                 IncrementProgressBarDel(k);
                                 MapiMessage mapiMessage = MapiMessage.FromMailMessage(message);
 
-                                string folderName = MainFolder.AddMessage(mapiMessage);
+                                MainFolder.AddMessage(mapiMessage);
 
                                 message = reader.ReadNextMessage();
                             }
@@ -418,31 +417,17 @@ namespace Mbox2Pst
                 // Standard folders are added after the mailboxes. A mailbox that already produced
                 // one of these names (inbox.mbx becomes Inbox) is not joined by a second folder of
                 // that name. Failures here are ignored.
-                IEnumerator enumerator2 = CreatedSubFolders.GetEnumerator();
-                try
+                foreach (string FoldertoCreate in CreatedSubFolders)
                 {
-                    while (enumerator2.MoveNext())
+                    if (myPSTObj.RootFolder.GetSubFolder(FoldertoCreate) == null)
                     {
-                        string FoldertoCreate2 = (string)enumerator2.Current;
-
-                        if (myPSTObj.RootFolder.GetSubFolder(FoldertoCreate2) == null)
+                        try
                         {
-                            try
-                            {
-                                FolderInfo CreatedFolder = myPSTObj.RootFolder.AddSubFolder(FoldertoCreate2);
-                            }
-                            catch
-                            {
-                            }
+                            myPSTObj.RootFolder.AddSubFolder(FoldertoCreate);
                         }
-                    }
-                }
-                finally
-                {
-                    IDisposable disposable = enumerator2 as IDisposable;
-                    if (disposable != null)
-                    {
-                        disposable.Dispose();
+                        catch
+                        {
+                        }
                     }
                 }
 
@@ -457,15 +442,14 @@ namespace Mbox2Pst
                 {
                     CompleteMessage = "Processing Complete. ";
                 }
-                CompleteMessage = CompleteMessage + "\r\n" + "Your resultant file is located at \r\n" + (this.txtOutputLocation.Text.Trim());
+                CompleteMessage = CompleteMessage + "\r\n" + "Your resultant file is located at \r\n" + this.txtOutputLocation.Text.Trim();
                 // ResultPath and CompleteMessage must be built before ResetStatus, which empties
                 // txtOutputLocation. Example: C:\out\x.pst gives C:\out\.
                 string ResultPath = string.Empty;
                 pos = txtOutputLocation.Text.LastIndexOf(Path.DirectorySeparatorChar);
                 if (pos != -1)
                 {
-                    ResultPath = txtOutputLocation.Text.Substring(0);
-                    ResultPath = ResultPath.Remove(pos + 1);
+                    ResultPath = txtOutputLocation.Text.Remove(pos + 1);
                 }
                 ResetStatus();
                 TopMostMessageBox.Show(CompleteMessage, m_BrandingText);
@@ -484,7 +468,7 @@ namespace Mbox2Pst
 
                 try
                 {
-                    Process.Start((FolderNameOnly(txtOutputLocation.Text.Trim())));
+                    Process.Start(FolderNameOnly(txtOutputLocation.Text.Trim()));
                 }
                 catch { }
 
@@ -498,7 +482,7 @@ namespace Mbox2Pst
                 if (myPSTObj != null)
                     myPSTObj.Dispose();
                 ResetStatus();
-                DialogResult r = MessageBox.Show(es.Message);
+                MessageBox.Show(es.Message);
             }
         }
 
@@ -535,12 +519,12 @@ namespace Mbox2Pst
 
                     string FolderName = txtOutputLocation.Text + Path.DirectorySeparatorChar + m_MboxFolderName;
 
-                    System.IO.DirectoryInfo di = System.IO.Directory.CreateDirectory(FolderName);
+                    Directory.CreateDirectory(FolderName);
 
                     inputStream = new FileStream(m_ArrMboxFolders[i].ToString(), FileMode.Open, FileAccess.Read);
                     if (inputStream != null)
                     {
-                        MboxrdStorageReader reader = new MboxrdStorageReader((Stream)inputStream, false);
+                        MboxrdStorageReader reader = new MboxrdStorageReader(inputStream, false);
                         MailMessage message = reader.ReadNextMessage();
 
                         int msgCount = 0;
@@ -565,9 +549,9 @@ namespace Mbox2Pst
                             // name becomes like 3_.eml.
                             try
                             {
-                                if (message.Subject.ToString().Length > 0)
+                                if (message.Subject.Length > 0)
                                 {
-                                    CC = message.Subject.ToString();
+                                    CC = message.Subject;
                                     CC = CC.Trim();
                                     // Characters Windows rejects in file names, plus tab and
                                     // newline, become underscores. Example: subject "Re: a/b" as
@@ -594,14 +578,14 @@ namespace Mbox2Pst
                                 int k = TotSize + 1;
                                 TotSize = k;
 
-                                OutputName = FolderName + Path.DirectorySeparatorChar + k.ToString() + "_" + CC.ToString() + ".eml";
+                                OutputName = FolderName + Path.DirectorySeparatorChar + k.ToString() + "_" + CC + ".eml";
                             }
                             else
                             {
                                 int k = TotSize + 1;
                                 TotSize = k;
 
-                                OutputName = FolderName + Path.DirectorySeparatorChar + k.ToString() + "_" + CC.ToString() + ".msg";
+                                OutputName = FolderName + Path.DirectorySeparatorChar + k.ToString() + "_" + CC + ".msg";
                             }
 
                             // Probes whether the subject-based name can be created. The probe file
@@ -680,13 +664,12 @@ namespace Mbox2Pst
                 {
                     CompleteMessage = "Processing Complete. ";
                 }
-                CompleteMessage = CompleteMessage + "\r\n" + "Your resultant file is located at \r\n" + (this.txtOutputLocation.Text.Trim());
+                CompleteMessage = CompleteMessage + "\r\n" + "Your resultant file is located at \r\n" + this.txtOutputLocation.Text.Trim();
                 string ResultPath = string.Empty;
                 pos = txtOutputLocation.Text.LastIndexOf(Path.DirectorySeparatorChar);
                 if (pos != -1)
                 {
-                    ResultPath = txtOutputLocation.Text.Substring(0);
-                    ResultPath = ResultPath.Remove(pos + 1);
+                    ResultPath = txtOutputLocation.Text.Remove(pos + 1);
                 }
                 ResetStatus();
                 TopMostMessageBox.Show(CompleteMessage, m_BrandingText);
@@ -694,7 +677,7 @@ namespace Mbox2Pst
                 if (mEvaluationMode)
                 {
                     CompleteMessage = "This Evaluation version of MBOX to EML Converter exports only first 25 emails to EML/MSG file. Please purchase the product, or you can also contact us 0r email at support@vendor.example on how to purchase the software.";
-                    DialogResult r = TopMostMessageBox.Show(CompleteMessage, m_BrandingText);
+                    TopMostMessageBox.Show(CompleteMessage, m_BrandingText);
                 }
 
                 //Open the directory
@@ -705,7 +688,7 @@ namespace Mbox2Pst
 
                 try
                 {
-                    Process.Start((FolderNameOnly(txtOutputLocation.Text.Trim())));
+                    Process.Start(FolderNameOnly(txtOutputLocation.Text.Trim()));
                 }
                 catch { }
             }
@@ -750,12 +733,12 @@ namespace Mbox2Pst
 
                     string FolderName = txtOutputLocation.Text + Path.DirectorySeparatorChar + m_MboxFolderName;
 
-                    System.IO.DirectoryInfo di = System.IO.Directory.CreateDirectory(FolderName);
+                    Directory.CreateDirectory(FolderName);
 
                     inputStream = new FileStream(m_ArrMboxFolders[i].ToString(), FileMode.Open, FileAccess.Read);
                     if (inputStream != null)
                     {
-                        MboxrdStorageReader reader = new MboxrdStorageReader((Stream)inputStream, false);
+                        MboxrdStorageReader reader = new MboxrdStorageReader(inputStream, false);
                         MailMessage message = reader.ReadNextMessage();
 
                         int msgCount = 0;
@@ -796,14 +779,14 @@ namespace Mbox2Pst
                 {
                     CompleteMessage = "Processing Complete. ";
                 }
-                CompleteMessage = CompleteMessage + "\nYour resultant file is located at \n" + (this.txtOutputLocation.Text.Trim());
+                CompleteMessage = CompleteMessage + "\nYour resultant file is located at \n" + this.txtOutputLocation.Text.Trim();
                 ResetStatus();
                 TopMostMessageBox.Show(CompleteMessage, m_BrandingText);
 
                 if (mEvaluationMode)
                 {
                     CompleteMessage = "This Evaluation version of MBOX to EML Converter exports only first 25 emails to EML/MSG file. Please purchase the product, or you can also contact us 0r email at support@vendor.example on how to purchase the software.";
-                    DialogResult r = TopMostMessageBox.Show(CompleteMessage, m_BrandingText);
+                    TopMostMessageBox.Show(CompleteMessage, m_BrandingText);
                 }
 
             }
@@ -867,7 +850,6 @@ namespace Mbox2Pst
 
         private void radEML_CheckedChanged(object sender, EventArgs e)
         {
-            bool trialFileName = rbtnPst.Checked;
         }
 
         /// <summary>
@@ -940,18 +922,14 @@ namespace Mbox2Pst
                 {
                     lblMailCountTitle.Visible = true;
 
-                    string CC = string.Empty;
-                    CC = CC + GlobalFolderName + " " + " Folder Processing. . . ";
-                    lblMailCountTitle.Text = CC;
+                    lblMailCountTitle.Text = GlobalFolderName + " " + " Folder Processing. . . ";
 
                 }
                 else if (Total != -2)
                 {
                     lblMailCountTitle.Visible = true;
 
-                    string CC = string.Empty;
-                    CC = CC + GlobalFolderName + " " + Total + " Mails Exported. ";
-                    lblMailCountTitle.Text = CC;
+                    lblMailCountTitle.Text = GlobalFolderName + " " + Total + " Mails Exported. ";
                 }
             }
             catch
@@ -1023,7 +1001,7 @@ namespace Mbox2Pst
         private void AboutMbox2Pst_Click(object sender, EventArgs e)
         {
             About aboutform = new About();
-            DialogResult result = aboutform.ShowDialog();
+            aboutform.ShowDialog();
         }
 
         /// <summary>
@@ -1110,7 +1088,7 @@ namespace Mbox2Pst
                     {
                         string Message = "Please load atleast 1 mbox file to proceed";
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        DialogResult res = MessageBox.Show(Message, m_BrandingText, buttons, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(Message, m_BrandingText, buttons, MessageBoxIcon.Exclamation);
                         return;
                     }
 
@@ -1167,7 +1145,7 @@ namespace Mbox2Pst
             }
             catch (Exception ex)
             {
-                DialogResult result = MessageBox.Show(ex.ToString());
+                MessageBox.Show(ex.ToString());
             }
 
         }
@@ -1214,7 +1192,6 @@ namespace Mbox2Pst
                     txtInputLocation.Text = fbdOutputLocation.SelectedPath;
                     txtMboxMESSpath.Text = fbdOutputLocation.SelectedPath;
                     m_ArrMboxFolders.Clear();
-                    int cnt = 1;
                     foreach (string filename in Directory.GetFiles(txtMboxMESSpath.Text.Trim(), "*.*", SearchOption.AllDirectories))
                     {
                         if (filename.ToLower().EndsWith(".mbox") || filename.ToLower().EndsWith(".mbx"))
@@ -1222,7 +1199,6 @@ namespace Mbox2Pst
                             m_ArrMboxFolders.Add(filename);
                             MyFilesInfo = new FilesInfo();
                             MyFilesInfo.FileName = filename;
-                            int count = cnt++;
                             MyArrList.Add(MyFilesInfo);
                         }
                     }
@@ -1279,7 +1255,7 @@ namespace Mbox2Pst
                     string OutputLocationPath = fbdOutputLocation.SelectedPath;
                     OutputLocationPath = OutputLocationPath + Path.DirectorySeparatorChar + LocalDateTime;
 
-                    DirectoryInfo di = System.IO.Directory.CreateDirectory(OutputLocationPath);
+                    Directory.CreateDirectory(OutputLocationPath);
                     txtOutputLocation.Text = OutputLocationPath;
                     ExportType = "PST";
                 }
