@@ -89,7 +89,7 @@ namespace Mbox2Pst
             // saveFDOutputFile
             // 
             this.saveFDOutputFile.Filter = "BELROTIA Mbox to PST Converter Output File (*.pst)|*.pst";
-            this.saveFDOutputFile.FileOk += new System.ComponentModel.CancelEventHandler(this.cdErrorLog_FileOk);
+            this.saveFDOutputFile.FileOk += new System.ComponentModel.CancelEventHandler(this.saveFDOutputFile_FileOk);
             // 
             // rbEmlBack
             // 
@@ -243,7 +243,7 @@ namespace Mbox2Pst
             this.btnLUpdate.Size = new System.Drawing.Size(185, 19);
             this.btnLUpdate.TabIndex = 75;
             this.btnLUpdate.TabStop = false;
-            this.btnLUpdate.Click += new System.EventHandler(this.lblOSTCopyRight_Click);
+            this.btnLUpdate.Click += new System.EventHandler(this.btnLUpdate_Click);
             // 
             // btnExport
             // 
@@ -331,7 +331,7 @@ namespace Mbox2Pst
             this.btnExit.Size = new System.Drawing.Size(184, 34);
             this.btnExit.TabIndex = 84;
             this.btnExit.TabStop = false;
-            this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
+            this.btnExit.Click += new System.EventHandler(this.LaunchWebsite_Click);
             // 
             // picPop
             // 
@@ -342,7 +342,7 @@ namespace Mbox2Pst
             this.picPop.Size = new System.Drawing.Size(78, 26);
             this.picPop.TabIndex = 85;
             this.picPop.TabStop = false;
-            this.picPop.Click += new System.EventHandler(this.btnAbout_Click);
+            this.picPop.Click += new System.EventHandler(this.CloseMbox2Pst_Click);
             // 
             // btnIURLBrowse
             // 
@@ -353,7 +353,7 @@ namespace Mbox2Pst
             this.btnIURLBrowse.Size = new System.Drawing.Size(147, 46);
             this.btnIURLBrowse.TabIndex = 86;
             this.btnIURLBrowse.TabStop = false;
-            this.btnIURLBrowse.Click += new System.EventHandler(this.btnExport_Click);
+            this.btnIURLBrowse.Click += new System.EventHandler(this.ExportMailboxes_Click);
             // 
             // btnIExport
             // 
@@ -369,7 +369,7 @@ namespace Mbox2Pst
             this.btnIExport.TabIndex = 10;
             this.btnIExport.Text = "Choose Location";
             this.btnIExport.UseVisualStyleBackColor = false;
-            this.btnIExport.Click += new System.EventHandler(this.btnISelectfile_Click);
+            this.btnIExport.Click += new System.EventHandler(this.SelectMboxFiles_Click);
             // 
             // btnMinimize
             // 
@@ -385,7 +385,7 @@ namespace Mbox2Pst
             this.btnMinimize.TabIndex = 88;
             this.btnMinimize.Text = "Launch Website";
             this.btnMinimize.UseVisualStyleBackColor = false;
-            this.btnMinimize.Click += new System.EventHandler(this.btnIURLBrowse_Click);
+            this.btnMinimize.Click += new System.EventHandler(this.ScanMboxFolder_Click);
             // 
             // btnIBackup
             // 
@@ -401,7 +401,7 @@ namespace Mbox2Pst
             this.btnIBackup.TabIndex = 89;
             this.btnIBackup.Text = "Add For Windows";
             this.btnIBackup.UseVisualStyleBackColor = false;
-            this.btnIBackup.Click += new System.EventHandler(this.btnIExport_Click);
+            this.btnIBackup.Click += new System.EventHandler(this.ChooseExportLocation_Click);
             // 
             // txtInputLocation
             // 
@@ -450,7 +450,7 @@ namespace Mbox2Pst
             this.pictureBox2.Size = new System.Drawing.Size(138, 31);
             this.pictureBox2.TabIndex = 95;
             this.pictureBox2.TabStop = false;
-            this.pictureBox2.Click += new System.EventHandler(this.prod);
+            this.pictureBox2.Click += new System.EventHandler(this.pictureBox2_Click);
             // 
             // btnCancel
             // 

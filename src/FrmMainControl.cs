@@ -55,8 +55,8 @@ namespace Mbox2Pst
         bool mAbort = false;
         /// <summary>
         /// "PST" is set when an output folder is chosen and leads to per-message files. "EML" is
-        /// set when a .pst file is chosen and leads to ExportToPST. btnExport_Click dispatches on
-        /// these exact strings.
+        /// set when a .pst file is chosen and leads to ExportToPST. ExportMailboxes_Click dispatches
+        /// on these exact strings.
         /// </summary>
         string ExportType = string.Empty;
         /// <summary>
@@ -972,7 +972,7 @@ namespace Mbox2Pst
             }
         }
 
-        private void cdErrorLog_FileOk(object sender, CancelEventArgs e)
+        private void saveFDOutputFile_FileOk(object sender, CancelEventArgs e)
         {
         }
 
@@ -1018,7 +1018,7 @@ namespace Mbox2Pst
         /// Update.exe is looked up relative to the current directory, and the registry check is
         /// rerun after it exits.
         /// </summary>
-        private void lblOSTCopyRight_Click(object sender, EventArgs e)
+        private void btnLUpdate_Click(object sender, EventArgs e)
         {
             if (File.Exists("Update.exe"))
             {
@@ -1028,7 +1028,7 @@ namespace Mbox2Pst
             }
         }
 
-        private void prod(object sender, EventArgs e)
+        private void pictureBox2_Click(object sender, EventArgs e)
         {
             Process.Start("http://www.vendor.example/download/BELROTIAMbox2PSTConverter.exe");
         }
@@ -1036,7 +1036,7 @@ namespace Mbox2Pst
         /// <summary>
         /// Same close confirmation as FormClosing, but No does nothing and the form stays open.
         /// </summary>
-        private void btnAbout_Click(object sender, EventArgs e)
+        private void CloseMbox2Pst_Click(object sender, EventArgs e)
         {
             string Message = "Are You Sure You Want To Close MBOX To EML/MSG/PST Converter ?";
             MessageBoxButtons buttons = MessageBoxButtons.YesNo;
@@ -1059,7 +1059,7 @@ namespace Mbox2Pst
         /// handled like btnCancel_Click. Otherwise it checks for files and an output location and
         /// starts a new thread.
         /// </summary>
-        void btnExport_Click(object sender, EventArgs e)
+        void ExportMailboxes_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1155,7 +1155,7 @@ namespace Mbox2Pst
         /// gets the folder of the first one with its trailing directory separator, e.g.
         /// C:\mail\a.mbox gives C:\mail\.
         /// </summary>
-        private void btnISelectfile_Click(object sender, EventArgs e)
+        private void SelectMboxFiles_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1181,7 +1181,7 @@ namespace Mbox2Pst
         /// Wired to btnMinimize. Scans the chosen folder and all subfolders for .mbox and .mbx
         /// files, matched without regard to case, and replaces the export list with them.
         /// </summary>
-        private void btnIURLBrowse_Click(object sender, EventArgs e)
+        private void ScanMboxFolder_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1229,7 +1229,7 @@ namespace Mbox2Pst
         /// for a .pst file. txtOutputLocation is cleared first, so a cancelled dialog leaves no
         /// location and the export will not start.
         /// </summary>
-        private void btnIExport_Click(object sender, EventArgs e)
+        private void ChooseExportLocation_Click(object sender, EventArgs e)
         {
             bool blank;
             if (rbtnEML.Checked == false && rbtnMsg.Checked == false && rbPstback.Checked == false)
@@ -1319,7 +1319,7 @@ namespace Mbox2Pst
             return System.Globalization.CultureInfo.CurrentCulture.TextInfo.ToTitleCase(MYSTR.ToLower());
         }
 
-        private void btnExit_Click(object sender, EventArgs e)
+        private void LaunchWebsite_Click(object sender, EventArgs e)
         {
             Process.Start("http://www.vendor.example");
         }
