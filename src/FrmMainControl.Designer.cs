@@ -27,7 +27,7 @@ namespace Mbox2Pst
             this.fbdOutputLocation = new System.Windows.Forms.FolderBrowserDialog();
             this.lblTimeRemaining = new System.Windows.Forms.Label();
             this.pBarMigrationStatus = new System.Windows.Forms.ProgressBar();
-            this.saveOFDErrorFile = new System.Windows.Forms.OpenFileDialog();
+            this.openFDMboxFiles = new System.Windows.Forms.OpenFileDialog();
             this.lblMailCount = new System.Windows.Forms.Label();
             this.lblMailCountTitle = new System.Windows.Forms.Label();
             this.dgvFilesInfo = new System.Windows.Forms.DataGridView();
@@ -150,10 +150,10 @@ namespace Mbox2Pst
             this.pBarMigrationStatus.TabIndex = 59;
             this.pBarMigrationStatus.Visible = false;
             // 
-            // saveOFDErrorFile
+            // openFDMboxFiles
             // 
-            this.saveOFDErrorFile.Filter = "MBOX Files (*.mbox;*.mbx;*.mbx.gz;*.mbox.gz) |*.mbox;*.mbx;*.mbx.gz;*.mbox.gz";
-            this.saveOFDErrorFile.Multiselect = true;
+            this.openFDMboxFiles.Filter = "MBOX Files (*.mbox;*.mbx;*.mbx.gz;*.mbox.gz) |*.mbox;*.mbx;*.mbx.gz;*.mbox.gz";
+            this.openFDMboxFiles.Multiselect = true;
             // 
             // lblMailCount
             // 
@@ -552,7 +552,7 @@ namespace Mbox2Pst
         private System.Windows.Forms.FolderBrowserDialog fbdOutputLocation;
         private System.Windows.Forms.Label lblTimeRemaining;
         private System.Windows.Forms.ProgressBar pBarMigrationStatus;
-        private System.Windows.Forms.OpenFileDialog saveOFDErrorFile;
+        private System.Windows.Forms.OpenFileDialog openFDMboxFiles;
         private System.Windows.Forms.Label lblMailCount;
         private System.Windows.Forms.Label lblMailCountTitle;
         private System.Windows.Forms.DataGridView dgvFilesInfo;

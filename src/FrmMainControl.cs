@@ -72,7 +72,7 @@ namespace Mbox2Pst
         /// Used with Invoke so the export thread can update labels on the UI thread.
         /// </summary>
         private delegate void DelegateToIncrementProgressBar(int Total);
-        private delegate void DelegateToDisableProgressBar();
+        private delegate void DelegateToResetStatus();
 
         private delegate void DelegateToUpdateFilesInfo(int Total);
         #endregion
@@ -344,19 +344,19 @@ namespace Mbox2Pst
                         // The folder name comes from the file name: lower-cased, every ".mbx" and
                         // ".msg" removed, then title-cased. Example: WORK.MBX becomes work.mbx,
                         // then work, then Work. A ".mbox" extension is kept.
-                        String m_CustomFolderName = GetFileInfo(m_ArrMboxFolders[i].ToString());
-                        m_CustomFolderName = m_CustomFolderName.ToLower();
-                        m_CustomFolderName = m_CustomFolderName.Replace(".mbx", string.Empty).Replace(".msg", string.Empty);
+                        String CustomFolderName = FileNameOnly(m_ArrMboxFolders[i].ToString());
+                        CustomFolderName = CustomFolderName.ToLower();
+                        CustomFolderName = CustomFolderName.Replace(".mbx", string.Empty).Replace(".msg", string.Empty);
 
-                        m_CustomFolderName = ToTitleCase(m_CustomFolderName);
+                        CustomFolderName = ToTitleCase(CustomFolderName);
                         // When a folder of this name already exists, MainFolder is not reassigned.
                         // It keeps the folder from an earlier mailbox, and these messages go
                         // there.
-                        if (myPSTObj.RootFolder.GetSubFolder(m_CustomFolderName) == null)
+                        if (myPSTObj.RootFolder.GetSubFolder(CustomFolderName) == null)
                         {
                             try
                             {
-                                MainFolder = myPSTObj.RootFolder.AddSubFolder(m_CustomFolderName);
+                                MainFolder = myPSTObj.RootFolder.AddSubFolder(CustomFolderName);
                             }
                             catch
                             {
@@ -543,30 +543,30 @@ namespace Mbox2Pst
                                 break;
                             }
 
-                            String CC = string.Empty;
+                            String SafeSubject = string.Empty;
 
-                            // A null subject throws here and is caught, leaving CC empty, so the
-                            // name becomes like 3_.eml.
+                            // A null subject throws here and is caught, leaving SafeSubject empty, so
+                            // the name becomes like 3_.eml.
                             try
                             {
                                 if (message.Subject.Length > 0)
                                 {
-                                    CC = message.Subject;
-                                    CC = CC.Trim();
+                                    SafeSubject = message.Subject;
+                                    SafeSubject = SafeSubject.Trim();
                                     // Characters Windows rejects in file names, plus tab and
                                     // newline, become underscores. Example: subject "Re: a/b" as
                                     // the third message gives 3_Re_ a_b.eml.
-                                    CC = CC.Replace(':', '_');
-                                    CC = CC.Replace('*', '_');
-                                    CC = CC.Replace('?', '_');
-                                    CC = CC.Replace('>', '_');
-                                    CC = CC.Replace('<', '_');
-                                    CC = CC.Replace('|', '_');
-                                    CC = CC.Replace('"', '_');
-                                    CC = CC.Replace('\\', '_');
-                                    CC = CC.Replace('/', '_');
-                                    CC = CC.Replace('\t', '_');
-                                    CC = CC.Replace('\n', '_');
+                                    SafeSubject = SafeSubject.Replace(':', '_');
+                                    SafeSubject = SafeSubject.Replace('*', '_');
+                                    SafeSubject = SafeSubject.Replace('?', '_');
+                                    SafeSubject = SafeSubject.Replace('>', '_');
+                                    SafeSubject = SafeSubject.Replace('<', '_');
+                                    SafeSubject = SafeSubject.Replace('|', '_');
+                                    SafeSubject = SafeSubject.Replace('"', '_');
+                                    SafeSubject = SafeSubject.Replace('\\', '_');
+                                    SafeSubject = SafeSubject.Replace('/', '_');
+                                    SafeSubject = SafeSubject.Replace('\t', '_');
+                                    SafeSubject = SafeSubject.Replace('\n', '_');
                                 }
                             }
                             catch { }
@@ -578,14 +578,14 @@ namespace Mbox2Pst
                                 int k = TotSize + 1;
                                 TotSize = k;
 
-                                OutputName = FolderName + Path.DirectorySeparatorChar + k.ToString() + "_" + CC + ".eml";
+                                OutputName = FolderName + Path.DirectorySeparatorChar + k.ToString() + "_" + SafeSubject + ".eml";
                             }
                             else
                             {
                                 int k = TotSize + 1;
                                 TotSize = k;
 
-                                OutputName = FolderName + Path.DirectorySeparatorChar + k.ToString() + "_" + CC + ".msg";
+                                OutputName = FolderName + Path.DirectorySeparatorChar + k.ToString() + "_" + SafeSubject + ".msg";
                             }
 
                             // Probes whether the subject-based name can be created. The probe file
@@ -833,7 +833,7 @@ namespace Mbox2Pst
                 }
                 else
                 {
-                    DelegateToDisableProgressBar d = new DelegateToDisableProgressBar(ResetStatus);
+                    DelegateToResetStatus d = new DelegateToResetStatus(ResetStatus);
                     this.Invoke(d, new object[] { });
                 }
             }
@@ -1159,9 +1159,9 @@ namespace Mbox2Pst
         {
             try
             {
-                if (saveOFDErrorFile.ShowDialog() == DialogResult.OK)
+                if (openFDMboxFiles.ShowDialog() == DialogResult.OK)
                 {
-                    CollectMboxFiles("NotFolderPath", saveOFDErrorFile.FileNames);
+                    CollectMboxFiles("NotFolderPath", openFDMboxFiles.FileNames);
 
                     string PathOnly = string.Empty;
                     int pos = m_ArrMboxFolders[0].ToString().LastIndexOf(Path.DirectorySeparatorChar);
@@ -1289,13 +1289,12 @@ namespace Mbox2Pst
         /// Returns the text after the last directory separator (a backslash on Windows), or the
         /// whole string when there is none.
         /// </summary>
-        private static string GetFileInfo(string filename)
+        private static string FileNameOnly(string filename)
         {
             int pos = filename.LastIndexOf(Path.DirectorySeparatorChar);
             if (pos != -1)
             {
-                string FILENAME = filename.Substring(pos + 1, filename.Length - pos - 1);
-                return FILENAME;
+                return filename.Substring(pos + 1, filename.Length - pos - 1);
             }
             return filename;
         }
@@ -1314,9 +1313,9 @@ namespace Mbox2Pst
         /// Lower-cases first because ToTitleCase leaves all-upper-case words unchanged. The result
         /// follows the current culture.
         /// </summary>
-        private string ToTitleCase(string MYSTR)
+        private string ToTitleCase(string text)
         {
-            return System.Globalization.CultureInfo.CurrentCulture.TextInfo.ToTitleCase(MYSTR.ToLower());
+            return System.Globalization.CultureInfo.CurrentCulture.TextInfo.ToTitleCase(text.ToLower());
         }
 
         private void LaunchWebsite_Click(object sender, EventArgs e)

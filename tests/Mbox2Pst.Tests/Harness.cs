@@ -48,7 +48,7 @@ namespace Mbox2Pst.Tests
             Form = new frmMainControl();
             // The file dialogs open in Dir: this Mono's fail on a typed path while they show a
             // folder that does not exist, such as a missing ~/Desktop.
-            Control<FileDialog>("saveOFDErrorFile").InitialDirectory = Dir;
+            Control<FileDialog>("openFDMboxFiles").InitialDirectory = Dir;
             Control<FileDialog>("saveFDOutputFile").InitialDirectory = Dir;
             closer = new System.Threading.Timer(_ => AnswerDialogs(), null, 100, 100);
             Form.Show();
@@ -202,7 +202,7 @@ namespace Mbox2Pst.Tests
                 dialog.DialogResult = yesNo ? Answer : DialogResult.OK;
                 return;
             }
-            foreach (string name in new[] { "saveOFDErrorFile", "saveFDOutputFile", "fbdOutputLocation" })
+            foreach (string name in new[] { "openFDMboxFiles", "saveFDOutputFile", "fbdOutputLocation" })
             {
                 object fileDialog = Get(name);
                 if (FieldOf(fileDialog, "form") != dialog)
